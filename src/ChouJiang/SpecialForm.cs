@@ -12,6 +12,7 @@ using System.Data.OleDb;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
+using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 using System.Security.Cryptography;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Parameters;

@@ -498,7 +498,7 @@ namespace ChouJiang
                 this.textBox_bg_pic.Text = this.comboBox_quickSelect.Text;
                 // The image is loaded from the same images\images folder the list was built from,
                 // joined with the bare item text.
-                this.panel3.BackgroundImage = Image.FromFile(Application.StartupPath + "\\images\\images\\" + this.textBox_bg_pic.Text);
+                this.panel3.BackgroundImage = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "images", this.textBox_bg_pic.Text));
             }
         }
 
@@ -517,7 +517,7 @@ namespace ChouJiang
 
         private void button6_Click(object sender, EventArgs e)
         {
-            OtherSettingsForm otherSettingsForm = new OtherSettingsForm();
+            SpecialForm otherSettingsForm = new SpecialForm();
             otherSettingsForm.ShowDialog();
         }
 

@@ -895,7 +895,7 @@ namespace ChouJiang
                 }
                 rollResult(red_Int301);
                 timer_YaoHao.Enabled = false;
-                pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\images\\start.png");
+                pictureBox1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "images", "start.png"));
                 red_Int302 = updatePeople(this.label_titleTopMiddle.Text, red_Int301);
                 if (red_Int302 == red_Int301)
                 {
@@ -952,7 +952,7 @@ namespace ChouJiang
 
                 timer_YaoHao.Enabled = true;
                 yao_hao_start_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\images\\stop.png");
+                pictureBox1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "images", "stop.png"));
             }
         }
         //分配人员摇奖

@@ -661,14 +661,16 @@ namespace ChouJiang
 
                 
 
-                // Only the page size is reapplied through my_settings_initi. The new font size and
-                // line height are stored, but the grid styles are not rebuilt here.
+                // The page size, font size and line height are all reapplied: the grid styles are
+                // rebuilt before my_settings_initi reloads the pages.
                 normemex_ini500 zdstini = new normemex_ini500(Application.StartupPath + "\\settings\\other.ini");
                 ////初始化参数
                 this.text_maxLines_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "maxLines_int"));
                 
                 this.text_size_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "text_size"));
                 this.text_lineHeight_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "line_height"));
+                this.initi_dataGrid1();
+                this.initi_dataGrid2();
 
                 this.my_settings_initi();
             }
