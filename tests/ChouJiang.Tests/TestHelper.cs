@@ -117,16 +117,17 @@ public static class H
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
-    // Runs the action, answering each message box with the given result; returns their texts
-    public static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes)
+    // Runs the action, answering each message box with the given result and closing any dialog
+    // of the type named by close; returns the message texts
+    public static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes, string close = "MessageBoxForm")
     {
         var texts = new List<string>();
         var timer = new System.Windows.Forms.Timer { Interval = 20 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == close).ToList())
             {
-                texts.Add(Get<string>(f, "msgbox_text"));
+                texts.Add(f.GetType().Name == "MessageBoxForm" ? Get<string>(f, "msgbox_text") : f.Text);
                 f.DialogResult = answer;
             }
         };
