@@ -117,6 +117,11 @@ public static class H
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
+    public static void Set(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+    }
+
     // Runs the action, answering each message box with the given result and closing any dialog
     // of the type named by close; returns the message texts
     public static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes, string close = "MessageBoxForm")
