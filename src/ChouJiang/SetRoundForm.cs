@@ -69,12 +69,7 @@ namespace ChouJiang
         {
             try
             {
-                this.dataGridView1.DataSource = this.tc.get_DataTable_by_sql(this.DATASOURCE_STR, "select choujiang_round_key, choujiang_round_code, choujiang_round_planName, choujiang_round_planNumber, choujiang_round_no1 from choujiang_round" + this.CustomerID + " where ChouJiang_round_invalid = 1 order by choujiang_round_key;");
-                string[] headers = new string[] { "编号", "顺序", "抽签主题", "数量", "列表数" };
-                for (int i = 0; i < headers.Length; i++)
-                {
-                    this.dataGridView1.Columns[i].HeaderText = headers[i];
-                }
+                this.dataGridView1.DataSource = this.tc.get_DataTable_by_sql(this.DATASOURCE_STR, "select choujiang_round_key as [编号], choujiang_round_code as [顺序], choujiang_round_planName as [抽签主题], choujiang_round_planNumber as [数量], choujiang_round_no1 as [列表数] from choujiang_round" + this.CustomerID + " where ChouJiang_round_invalid = 1 order by choujiang_round_key;");
             }
             catch (Exception ex)
             {
