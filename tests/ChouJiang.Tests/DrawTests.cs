@@ -18,13 +18,6 @@ public class DrawTests
         return form;
     }
 
-    private static void StartStop(mainForm form)
-    {
-        H.Click(form, "pictureBox1_Click");
-        System.Threading.Thread.Sleep(20);
-        H.Click(form, "pictureBox1_Click");
-    }
-
     [Fact]
     public void Each_round_draws_its_count_under_its_theme_and_none_twice()
     {
@@ -33,9 +26,9 @@ public class DrawTests
         H.AddRound("二等奖", 2, "R2");
         var form = Ready();
 
-        StartStop(form);
+        H.StartStop(form);
         Assert.True(H.Get<Label>(form, "label_titleTopMiddle").Font.Underline);
-        StartStop(form);
+        H.StartStop(form);
         var last = H.Answer(() => H.Click(form, "pictureBox1_Click"));
 
         var drawn = H.Rows("select choujiang_people_markPlanState, choujiang_people_name, choujiang_people_selectedTime from choujiang_people100888 where choujiang_people_markPlanState<>'谢谢参与'");
@@ -53,7 +46,7 @@ public class DrawTests
         H.AddRound("大奖", 5, "R1");
         var form = Ready();
 
-        var messages = H.Answer(() => StartStop(form));
+        var messages = H.Answer(() => H.StartStop(form));
 
         Assert.Empty(messages);
         Assert.Equal(3, H.Rows("select * from choujiang_people100888 where choujiang_people_markPlanState='大奖'").Count);

@@ -47,8 +47,7 @@ public class MainFormTests
         H.Click(form, "准备就绪ToolStripMenuItem_Click");
         H.Answer(() =>
         {
-            H.Click(form, "pictureBox1_Click");
-            H.Click(form, "pictureBox1_Click");
+            H.StartStop(form);
         });
         Assert.Equal(1, H.Get<int>(form, "CurrentRound"));
 

@@ -45,8 +45,7 @@ public class RoundAndSettingsTests
         H.AddPeople(2);
         var main = new mainForm();
         H.Click(main, "准备就绪ToolStripMenuItem_Click");
-        H.Click(main, "pictureBox1_Click");
-        H.Click(main, "pictureBox1_Click");
+        H.StartStop(main);
         Assert.Single(H.Rows("select * from choujiang_people100888 where choujiang_people_markPlanState='特等奖'"));
     }
 

@@ -43,8 +43,7 @@ public class SpecialFormTests
 
         var main = new mainForm();
         H.Click(main, "准备就绪ToolStripMenuItem_Click");
-        H.Click(main, "pictureBox1_Click");
-        H.Click(main, "pictureBox1_Click");
+        H.StartStop(main);
         Assert.Equal(new object[] { "学生2" }, H.Rows("select choujiang_people_name from choujiang_people100888 where choujiang_people_markPlanState='一等奖'").Select(r => r[0]));
     }
 

@@ -107,6 +107,15 @@ public static class H
         }
     }
 
+    // Start and stop one round on the draw screen. The pause lets Mono's SoundPlayer begin its loop
+    // before Stop, as a person's pause does: a Stop that comes first is lost and the loop never ends.
+    public static void StartStop(object mainForm)
+    {
+        Click(mainForm, "pictureBox1_Click");
+        Thread.Sleep(1000);
+        Click(mainForm, "pictureBox1_Click");
+    }
+
     public static object Click(object form, string handler)
     {
         return Call(form, handler, form, EventArgs.Empty);
