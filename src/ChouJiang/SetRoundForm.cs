@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ChouJiang
@@ -179,10 +180,7 @@ namespace ChouJiang
 
         private void SaveRound(string sql, SqlParameter[] parameters, params SqlParameter[] more)
         {
-            SqlParameter[] all = new SqlParameter[parameters.Length + more.Length];
-            parameters.CopyTo(all, 0);
-            more.CopyTo(all, parameters.Length);
-            if (this.tc.ExecuteDML(this.DATASOURCE_STR, sql, all) > 0)
+            if (this.tc.ExecuteDML(this.DATASOURCE_STR, sql, parameters.Concat(more).ToArray()) > 0)
             {
                 this.LoadRounds();
             }
