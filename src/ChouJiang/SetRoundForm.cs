@@ -299,6 +299,7 @@ namespace ChouJiang
                 if (i >= 1 && i <= 3)
                 {
                     this.settingBoxes[i].Items.AddRange(new object[] { "_key", "_name", "_contact1" });
+                    this.settingBoxes[i].DropDownStyle = ComboBoxStyle.DropDownList;
                 }
                 this.groupBox2.Controls.Add(label);
                 this.groupBox2.Controls.Add(this.settingBoxes[i]);

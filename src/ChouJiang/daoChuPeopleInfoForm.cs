@@ -37,6 +37,10 @@ namespace ChouJiang
             try
             {
                 this.dt = this.tc.get_DataTable_by_sql(this.DATASOURCE_STR, "select choujiang_people_name as [学生姓名], choujiang_people_contact1 as [学生身份证号码], choujiang_people_markPlanState as [抽签主题], choujiang_people_no1 as [摇号顺序结果], choujiang_people_selectedTime as [中签时间] from choujiang_people" + this.CustomerID + " where choujiang_people_markPlanState<>'谢谢参与' and choujiang_people_invalid=1 order by choujiang_people_selectedTime, choujiang_people_key;");
+                for (int i = 0; i < this.dt.Rows.Count; i++)
+                {
+                    this.dt.Rows[i]["摇号顺序结果"] = i + 1;
+                }
                 this.dataGridView1.DataSource = this.dt;
             }
             catch (Exception ex)

@@ -384,7 +384,7 @@ namespace ChouJiang
             CenterListView();
         }
 
-        private void set_my_color(Label l, string s)
+        private void set_my_color(Control l, string s)
         {
             try
             {
@@ -450,6 +450,11 @@ namespace ChouJiang
 
             string NeedRound_Str = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "NeedRound", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
             NeedRound = Convert.ToInt32(NeedRound_Str);
+            // 准备就绪之后重新读取设置时，仍只抽取已加载的轮次
+            if (listView1 != null && NeedRound > MaxRoundSize)
+            {
+                NeedRound = MaxRoundSize;
+            }
         }
         private void initi_Transparent()
         {
@@ -1349,14 +1354,14 @@ namespace ChouJiang
                 View = View.Details,
                 FullRowSelect = true,
                 GridLines = true,
-                Font = new Font("Arial", 26),
+                Font = (Font)fc.ConvertFromString(comboBox_textFont),
                 Location = new Point(0, 0),
                 Size = new Size(800, 580),
                 HeaderStyle = ColumnHeaderStyle.None,
                 BackColor = Color.Yellow,
-                ForeColor = Color.Black,
                 Scrollable = false
             };
+            set_my_color(listView, comboBox_textColor);
 
             for (int i = 0; i < ints.Length; i++)
             {
@@ -1453,6 +1458,7 @@ namespace ChouJiang
             {
                 RemoveListViews();
                 CurrentRound = 0;
+                my_settings_initi();
                 LoadRound(NeedRound);
 
                 if (NeedRound > MaxRoundSize)

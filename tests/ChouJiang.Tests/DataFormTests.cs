@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ChouJiang;
 using NPOI.SS.UserModel;
@@ -27,30 +28,39 @@ public class DataFormTests
         Assert.All(rows, r => Assert.Equal(1, r[2]));
         Assert.Equal(2, rows.Select(r => r[3]).Distinct().Count());
         Assert.Equal("部分执行成功！成功处理: 2/3 条数据", messages.Single());
+
+        // Esc reaches the form's KeyDown through the focused grid
+        form.Show();
+        var grid = H.Get<DataGridView>(form, "dataGridView1");
+        grid.Focus();
+        var args = new object[] { Message.Create(grid.Handle, 0x0100, (System.IntPtr)Keys.Escape, System.IntPtr.Zero) };
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, args);
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]
-    public void Result_screen_numbers_the_winners_by_selection_time_and_export_writes_them()
+    public void Export_and_result_screen_number_the_winners_by_selection_time()
     {
         H.AddPeople(3);
         H.Exec("update choujiang_people100888 set choujiang_people_markPlanState='一等奖', choujiang_people_selectedTime='2026-01-01 10:00:02' where choujiang_people_name='学生1'");
         H.Exec("update choujiang_people100888 set choujiang_people_markPlanState='一等奖', choujiang_people_selectedTime='2026-01-01 10:00:01' where choujiang_people_name='学生3'");
 
-        var result = new showResultForm();
-        var grid = H.Get<DataGridView>(result, "dataGridView1");
-        Assert.Equal(new[] { "学生3", "学生1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-        Assert.Equal("0001", grid.Rows[0].Cells[2].Value);
-
+        // 数据导出 straight after the draw, before 中签展示 has numbered anything
         string path = Path.Combine(Path.GetTempPath(), "export.xls");
         H.Call(new daoChuPeopleInfoForm(), "Export", path);
         using (var fs = File.OpenRead(path))
         {
             var sheet = WorkbookFactory.Create(fs).GetSheetAt(0);
-            Assert.Equal("学生姓名", sheet.GetRow(0).GetCell(0).StringCellValue);
+            Assert.Equal("摇号顺序结果", sheet.GetRow(0).GetCell(3).StringCellValue);
             Assert.Equal(2, sheet.LastRowNum);
-            Assert.Equal("学生3", sheet.GetRow(1).GetCell(0).StringCellValue);
-            Assert.Equal("一等奖", sheet.GetRow(1).GetCell(2).StringCellValue);
+            Assert.Equal(new[] { "学生3", "一等奖", "1" }, new[] { 0, 2, 3 }.Select(c => sheet.GetRow(1).GetCell(c).StringCellValue));
+            Assert.Equal(new[] { "学生1", "2" }, new[] { 0, 3 }.Select(c => sheet.GetRow(2).GetCell(c).StringCellValue));
         }
+
+        var result = new showResultForm();
+        var grid = H.Get<DataGridView>(result, "dataGridView1");
+        Assert.Equal(new[] { "学生3", "学生1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        Assert.Equal("0001", grid.Rows[0].Cells[2].Value);
     }
 
     [Fact]

@@ -24,11 +24,29 @@ public class DrawTests
         H.AddPeople(5);
         H.AddRound("一等奖", 2, "R1");
         H.AddRound("二等奖", 2, "R2");
-        var form = Ready();
+        var tc = new normemex_class();
+        tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox_textColor", "RGB:200,010,020", H.Ini);
+        tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox_textFont", "宋体, 30pt, style=Bold", H.Ini);
+        mainForm form;
+        try
+        {
+            form = Ready();
+        }
+        finally
+        {
+            tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox_textColor", "RGB:000,000,000", H.Ini);
+            tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox_textFont", "宋体, 26pt", H.Ini);
+        }
+        var list = H.Get<ListView>(form, "listView1");
+        Assert.Equal(System.Drawing.Color.FromArgb(200, 10, 20).ToArgb(), list.ForeColor.ToArgb());
+        Assert.Equal(30f, list.Font.Size);
+        Assert.True(list.Font.Bold);
 
         H.StartStop(form);
         Assert.True(H.Get<Label>(form, "label_titleTopMiddle").Font.Underline);
         H.StartStop(form);
+        // a settings reload (U) after the last round keeps the rounds that 准备就绪 loaded
+        H.Call(form, "mainForm_KeyDown", form, new KeyEventArgs(Keys.U));
         var last = H.Answer(() => H.Click(form, "pictureBox1_Click"));
 
         var drawn = H.Rows("select choujiang_people_markPlanState, choujiang_people_name, choujiang_people_selectedTime from choujiang_people100888 where choujiang_people_markPlanState<>'谢谢参与'");

@@ -68,12 +68,15 @@ public class RoundAndSettingsTests
     public void Draw_screen_settings_are_saved_for_the_main_window()
     {
         var form = new SetRoundForm();
-        var seconds = ((ComboBox[])H.Get<ComboBox[]>(form, "settingBoxes"))[8];
-        seconds.Text = "x";
+        var boxes = H.Get<ComboBox[]>(form, "settingBoxes");
+        boxes[8].Text = "x";
         Assert.Equal(new[] { "最少摇号秒数输入有误！" }, H.Answer(() => H.Click(form, "button_save_Click")));
-        seconds.Text = "3";
+        boxes[8].Text = "3";
+        // 列表字段 can only be picked: a typed name that is no column is not taken
+        boxes[2].Text = "姓名";
         H.Answer(() => H.Click(form, "button_save_Click"));
         Assert.Equal("3", H.Get<string>(new mainForm(), "comboBox_seconds"));
+        Assert.Equal("_name", new normemex_class().read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox02", 1000, H.Ini));
     }
 
     [Fact]

@@ -54,7 +54,7 @@ public static class H
     public static string Conn { get { return "server=127.0.0.1," + Port + ";uid=sa;pwd=choujiang;database=choujiang;"; } }
     public static readonly string Ini = Path.Combine(Dir, "settings", "settings.ini");
 
-    // Empty tables, the special-settings window closed, no wait before a stop
+    // Empty tables, the special-settings window closed, no wait before a stop, the shipped list fields
     public static void Reset()
     {
         Directory.SetCurrentDirectory(Dir);
@@ -63,6 +63,7 @@ public static class H
         tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox_seconds", "0", Ini);
         tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "nd", "0", Ini);
         tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "NeedRound", "10", Ini);
+        tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "comboBox02", "_name", Ini);
     }
 
     public static int Exec(string sql)
