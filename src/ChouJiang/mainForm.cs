@@ -1458,7 +1458,8 @@ namespace ChouJiang
             {
                 RemoveListViews();
                 CurrentRound = 0;
-                my_settings_initi();
+                // 重新初始化时按设置的轮次数量加载，上一次的上限不再适用
+                NeedRound = Convert.ToInt32(tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "NeedRound", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini"));
                 LoadRound(NeedRound);
 
                 if (NeedRound > MaxRoundSize)
