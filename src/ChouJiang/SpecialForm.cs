@@ -438,6 +438,7 @@ namespace ChouJiang
             {
                 sheetName[i] = sheetNames.Rows[i]["TABLE_NAME"].ToString();
             }
+            myConn.Close();
 
             OleDbDataAdapter myAdapter = new OleDbDataAdapter("select * from [" + sheetName[0] + "]", strConn);
             this.dt = new DataTable();
@@ -462,7 +463,15 @@ namespace ChouJiang
             if (od.ShowDialog() == DialogResult.OK)
             {
                 string file001 = od.FileName;
-                GetDataFromExcelWithAppointSheetName(file001);
+                try
+                {
+                    GetDataFromExcelWithAppointSheetName(file001);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("读取Excel失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
                 for (int i = 0; i < this.dataGridView2.ColumnCount; i++)
                 {
                     this.dataGridView2.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
@@ -487,9 +496,9 @@ namespace ChouJiang
             {
                 try
                 {
-                    string base64Key = Convert.ToBase64String(Encoding.UTF8.GetBytes(GenerateRandomKey()));
-                    defaultKey = base64Key;
                     string filePath = Path.Combine(Application.StartupPath, "logs", "bin");
+                    string base64Key = File.Exists(filePath) ? File.ReadAllText(filePath, Encoding.UTF8) : Convert.ToBase64String(Encoding.UTF8.GetBytes(GenerateRandomKey()));
+                    defaultKey = base64Key;
                     string directoryPath = Path.GetDirectoryName(filePath);
                     if (!Directory.Exists(directoryPath))
                     {
@@ -536,12 +545,14 @@ namespace ChouJiang
                 }
                 catch (Exception er)
                 {
+                    conn.Close();
                     toolStripTextBox1.Text = "执行过程中发生异常！";
                     MessageBox.Show("系统异常：" + er.Message + "\n请检查文件路径和权限设置。", "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             else
             {
+                conn.Close();
                 toolStripTextBox1.Text = "当前没有可处理的数据！";
                 MessageBox.Show("数据表格为空，请先导入数据。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -263,11 +263,11 @@ namespace ChouJiang
         /// </summary>
         private void set_font_color()
         {
-            this.label13.Font = (Font)this.fc.ConvertFromString(this.comboBox_themeFont.Text);
+            this.label13.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_themeFont.Text);
             this.set_my_color(this.label13, this.comboBox_themeColor.Text);
-            this.label14.Font = (Font)this.fc.ConvertFromString(this.comboBox_titleFont.Text);
+            this.label14.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_titleFont.Text);
             this.set_my_color(this.label14, this.comboBox_titleColor.Text);
-            this.label17.Font = (Font)this.fc.ConvertFromString(this.comboBox_textFont.Text);
+            this.label17.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_textFont.Text);
             this.set_my_color(this.label17, this.comboBox_textColor.Text);
         }
 
@@ -275,42 +275,42 @@ namespace ChouJiang
         {
             // Each preview replaces the player, so the later Stop calls reach the one most
             // recently started.
-            this.s1 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\start\\" + this.comboBox_playMusic.Text);
+            this.s1 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\start\\" + this.comboBox_playMusic.Text);
             try
             {
                 this.s1.Play();
             }
             catch
             {
-                this.s1 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\wavs\\default_start.wav");
+                this.s1 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_start.wav");
                 this.s1.Play();
             }
         }
 
         private void uiButton_stopTry_Click(object sender, EventArgs e)
         {
-            this.s2 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\stop\\" + this.comboBox_stopMusic.Text);
+            this.s2 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\stop\\" + this.comboBox_stopMusic.Text);
             try
             {
                 this.s2.Play();
             }
             catch
             {
-                this.s2 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\wavs\\default_stop.wav");
+                this.s2 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_stop.wav");
                 this.s2.Play();
             }
         }
 
         private void uiButton_bgTry_Click(object sender, EventArgs e)
         {
-            this.s3 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\bg\\" + this.comboBox_bgMusic.Text);
+            this.s3 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\bg\\" + this.comboBox_bgMusic.Text);
             try
             {
                 this.s3.Play();
             }
             catch
             {
-                this.s3 = new System.Media.SoundPlayer(Environment.CurrentDirectory + "\\wavs\\wavs\\default_bg.wav");
+                this.s3 = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_bg.wav");
                 this.s3.Play();
             }
         }
@@ -443,7 +443,7 @@ namespace ChouJiang
                 // example "黑体, 20pt, style=Bold". Parsing it back immediately shows on the sample
                 // what will be restored from the INI.
                 this.comboBox_themeFont.Text = this.fc.ConvertToInvariantString(this.fontDialog1.Font);
-                this.label13.Font = (Font)this.fc.ConvertFromString(this.comboBox_themeFont.Text);
+                this.label13.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_themeFont.Text);
             }
         }
 
@@ -464,7 +464,7 @@ namespace ChouJiang
             if (this.fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.comboBox_titleFont.Text = this.fc.ConvertToInvariantString(this.fontDialog1.Font);
-                this.label14.Font = (Font)this.fc.ConvertFromString(this.comboBox_titleFont.Text);
+                this.label14.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_titleFont.Text);
             }
         }
 
@@ -485,7 +485,7 @@ namespace ChouJiang
             if (this.fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.comboBox_textFont.Text = this.fc.ConvertToInvariantString(this.fontDialog1.Font);
-                this.label17.Font = (Font)this.fc.ConvertFromString(this.comboBox_textFont.Text);
+                this.label17.Font = (Font)this.fc.ConvertFromInvariantString(this.comboBox_textFont.Text);
             }
         }
 

@@ -123,7 +123,7 @@ namespace ChouJiang
         string comboBox_addedWidth = "";
 
         string yao_hao_start_time = "";
-        int[] my_index_arr = new int[3000];
+        int[] my_index_arr = new int[30000];
 
         public mainForm()
         {
@@ -408,8 +408,8 @@ namespace ChouJiang
             uiSwitch_bg_music_PlayLooping = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "bg_music_PlayLooping", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
             uiSwitch_bg_pic = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "bg_pic", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
             uiSwitch_neiding = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "nd", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
-            roll_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\start\\" + uiComboBox_playMusic);
-            stop_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\stop\\" + uiComboBox_stopMusic);
+            roll_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\start\\" + uiComboBox_playMusic);
+            stop_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\stop\\" + uiComboBox_stopMusic);
 
             //图片
             tc.set_PictureBox_pic(pictureBox_main, uiTextBox_bg_pic);
@@ -420,10 +420,10 @@ namespace ChouJiang
             comboBox_titleFont = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_titleFont", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
             comboBox_textColor = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_textColor", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
             comboBox_textFont = tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_textFont", 1000, System.Windows.Forms.Application.StartupPath + "\\settings\\settings.ini");
-            label_titleTopMiddle.Font = (System.Drawing.Font)fc.ConvertFromString(comboBox_titleFont);
+            label_titleTopMiddle.Font = (System.Drawing.Font)fc.ConvertFromInvariantString(comboBox_titleFont);
             set_my_color(label_titleTopMiddle, comboBox_titleColor);
 
-            label_titleCenterMiddle.Font = (System.Drawing.Font)fc.ConvertFromString(comboBox_themeFont);
+            label_titleCenterMiddle.Font = (System.Drawing.Font)fc.ConvertFromInvariantString(comboBox_themeFont);
             set_my_color(label_titleCenterMiddle, comboBox_themeColor);
 
 
@@ -643,7 +643,7 @@ namespace ChouJiang
             }
             else if (e.KeyCode == Keys.M && uiSwitch_bg_music == "1" && !timer_YaoHao.Enabled)
             {
-                bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\bg\\" + uiComboBox_bg_music);
+                bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\bg\\" + uiComboBox_bg_music);
 
 
                 if (bg_music_one_time)
@@ -663,7 +663,7 @@ namespace ChouJiang
                     catch
                     {
                         //改用默认音频
-                        bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\wavs\\default_bg.wav");
+                        bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_bg.wav");
 
                         if (uiSwitch_bg_music_PlayLooping == "1")
                         {
@@ -694,7 +694,7 @@ namespace ChouJiang
                     return;
                     //无音乐
                 }
-                bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\bg\\" + list_music[list_music_index]);
+                bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\bg\\" + list_music[list_music_index]);
                 try
                 {
                     if (uiSwitch_bg_music_PlayLooping == "1")
@@ -709,7 +709,7 @@ namespace ChouJiang
                 catch
                 {
                     //改用默认音频
-                    bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\wavs\\default_bg.wav");
+                    bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_bg.wav");
 
                     if (uiSwitch_bg_music_PlayLooping == "1")
                     {
@@ -734,7 +734,7 @@ namespace ChouJiang
                     return;
                     //无音乐
                 }
-                bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\bg\\" + list_music[list_music_index]);
+                bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\bg\\" + list_music[list_music_index]);
                 try
                 {
                     if (uiSwitch_bg_music_PlayLooping == "1")
@@ -749,7 +749,7 @@ namespace ChouJiang
                 catch
                 {
                     //改用默认音频
-                    bg_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\wavs\\default_bg.wav");
+                    bg_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_bg.wav");
 
                     if (uiSwitch_bg_music_PlayLooping == "1")
                     {
@@ -862,7 +862,7 @@ namespace ChouJiang
                 }
                 catch
                 {
-                    stop_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\wavs\\default_stop.wav");
+                    stop_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_stop.wav");
                     stop_music.Play();
                 }
                 //中奖人员
@@ -884,7 +884,7 @@ namespace ChouJiang
                         MaxGODSSize = red_Int301;
                     }
                     //将内定随机放入列表前面即可
-                    for (int red_Int_ii = 0; red_Int_ii < 3000; red_Int_ii++)
+                    for (int red_Int_ii = 0; red_Int_ii < my_index_arr.Length; red_Int_ii++)
                     {
                         my_index_arr[red_Int_ii] = red_Int_ii;
                     }
@@ -951,7 +951,7 @@ namespace ChouJiang
                 catch
                 {
                     //改用默认音频
-                    roll_music = new System.Media.SoundPlayer(Directory.GetCurrentDirectory() + "\\wavs\\wavs\\default_start.wav");
+                    roll_music = new System.Media.SoundPlayer(Application.StartupPath + "\\wavs\\wavs\\default_start.wav");
                     roll_music.PlayLooping();
                 }
 
@@ -1205,7 +1205,8 @@ namespace ChouJiang
             {
                 //时间allinone
                 initiTimeValues();
-                if (Convert.ToDateTime(choujiang_time_otherS) < DateTime.Now && DateTime.Now < Convert.ToDateTime(choujiang_time_otherE) && uiSwitch_neiding == "1")
+                DateTime otherS, otherE;
+                if (DateTime.TryParse(choujiang_time_otherS, out otherS) && DateTime.TryParse(choujiang_time_otherE, out otherE) && otherS < DateTime.Now && DateTime.Now < otherE && uiSwitch_neiding == "1")
                 {
                     sql2 += " and choujiang_people_planCode not in (select choujiang_round_planCode from choujiang_round" + CustomerID + ")";
                     LoadGODS(ChouJiangRoundPlanCodeArr[CurrentRound]);
@@ -1281,26 +1282,31 @@ namespace ChouJiang
             if (this.Controls.Contains(listView1))
             {
                 this.Controls.Remove(listView1);
+                listView1.Dispose();
                 listView1 = null;
             }
             if (this.Controls.Contains(listView2))
             {
                 this.Controls.Remove(listView2);
+                listView2.Dispose();
                 listView2 = null;
             }
             if (this.Controls.Contains(listView3))
             {
                 this.Controls.Remove(listView3);
+                listView3.Dispose();
                 listView3 = null;
             }
             if (this.Controls.Contains(listView4))
             {
                 this.Controls.Remove(listView4);
+                listView4.Dispose();
                 listView4 = null;
             }
             if (this.Controls.Contains(listView5))
             {
                 this.Controls.Remove(listView5);
+                listView5.Dispose();
                 listView5 = null;
             }
         }
@@ -1345,6 +1351,7 @@ namespace ChouJiang
                 listView5 = InitializeListView(listView5, ARR);
             }
             CenterListView();
+            this.Resize -= new EventHandler(MainForm_Resize);
             this.Resize += new EventHandler(MainForm_Resize);
         }
         private ListView InitializeListView(ListView listView, int[] ints)
@@ -1354,7 +1361,7 @@ namespace ChouJiang
                 View = View.Details,
                 FullRowSelect = true,
                 GridLines = true,
-                Font = (Font)fc.ConvertFromString(comboBox_textFont),
+                Font = (Font)fc.ConvertFromInvariantString(comboBox_textFont),
                 Location = new Point(0, 0),
                 Size = new Size(800, 580),
                 HeaderStyle = ColumnHeaderStyle.None,

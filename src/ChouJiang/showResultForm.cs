@@ -120,9 +120,8 @@ namespace ChouJiang
             dataGridView1.Enabled = false;
             dataGridView2.Enabled = false;
 
-            // VirtualScreen spans all monitors, so on several screens each grid is half the
-            // combined width.
-            Rectangle rect = SystemInformation.VirtualScreen;
+            // Each grid is half the width of the primary screen, on which the maximised form opens.
+            Rectangle rect = Screen.PrimaryScreen.Bounds;
             int screen_width = rect.Width;
             int screen_height = rect.Height;
             int widthDGV = screen_width/ 2;
@@ -132,8 +131,8 @@ namespace ChouJiang
 
             this.dataGridView1.Columns[0].Width = 200;
             // The middle column takes what is left after 200 + 300 px. For example, a 3840 px
-            // virtual screen gives 1920 px per grid and 1420 px for the middle column. If half the
-            // virtual screen is under about 500 px, the width falls below the column minimum and
+            // screen gives 1920 px per grid and 1420 px for the middle column. If half the
+            // screen is under about 500 px, the width falls below the column minimum and
             // the setter throws.
             this.dataGridView1.Columns[1].Width = dataGridView1.Width - 500;
             this.dataGridView1.Columns[2].Width = 300;
@@ -342,12 +341,13 @@ namespace ChouJiang
         /// <param name="e"></param>
         private void showResult_SizeChanged(object sender, EventArgs e)
         {
-            // Only the grid widths follow the form here. Column widths keep the values set in the
-            // constructor.
+            // The grid widths and the second grid's place follow the form here. Column widths keep
+            // the values set in the constructor.
             int widthDGV = this.Width / 2;
             
             this.dataGridView1.Width = widthDGV;
             this.dataGridView2.Width = widthDGV;
+            this.dataGridView2.Location = new Point(widthDGV, 0);
         }
         /// <summary>
         /// 初始化DataGrid1
@@ -526,9 +526,10 @@ namespace ChouJiang
             }
             catch (Exception ex)
             {
-                // This rethrows as a plain Exception carrying only the message. Because it runs
+                // This rethrows the message with the original exception inside. Because it runs
                 // from the constructor, the form is not created.
-                throw new Exception(ex.Message);
+                con.Close();
+                throw new Exception(ex.Message, ex);
             }
         }
         private void 退出CToolStripMenuItem_Click(object sender, EventArgs e)

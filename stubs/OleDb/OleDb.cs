@@ -47,6 +47,10 @@ namespace System.Data.OleDb
             return table;
         }
 
+        public void Close()
+        {
+        }
+
         public void Dispose()
         {
         }

@@ -62,6 +62,8 @@ public class DrawTests
     {
         H.AddPeople(3);
         H.AddRound("大奖", 5, "R1");
+        // no preset time window saved
+        H.Exec("update choujiang_time100888 set choujiang_time_otherS='', choujiang_time_otherE='';");
         var form = Ready();
 
         var messages = H.Answer(() => H.StartStop(form));

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ChouJiang;
 using Xunit;
@@ -87,6 +89,11 @@ public class RoundAndSettingsTests
         {
             var form = new SystemSettingsForm();
             Assert.NotNull(H.Get<Panel>(form, "panel3").BackgroundImage);
+            // 试听 finds the music beside the program when it is started from another folder
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            H.Click(form, "uiButton_playTry_Click");
+            Thread.Sleep(500);
+            Directory.SetCurrentDirectory(H.Dir);
             H.Get<TextBox>(form, "textBox_theme").Text = "年终抽奖";
             H.Answer(() => H.Click(form, "button1_Click"));
 

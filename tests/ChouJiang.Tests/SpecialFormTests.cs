@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ChouJiang;
@@ -18,7 +19,11 @@ public class SpecialFormTests
     {
         var form = new SpecialForm();
         string path = H.Workbook(new[] { "学生姓名", "学生身份证号码", "抽签主题" }, new[] { "学生2", "ID2", "一等奖" }, new[] { "学生3", "ID3", "无此奖" });
-        H.Call(form, "GetDataFromExcelWithAppointSheetName", path);
+        string text = Path.Combine(Path.GetTempPath(), "名单.xls");
+        File.WriteAllText(text, "学生姓名");
+        var unread = H.Answer(() => H.Pick(() => H.Click(form, "打开AToolStripMenuItem_Click"), text));
+        Assert.StartsWith("读取Excel失败：", unread.Single());
+        H.Pick(() => H.Click(form, "打开AToolStripMenuItem_Click"), path);
         var messages = H.Answer(() => H.Click(form, "执行BToolStripMenuItem_Click"));
         Assert.Equal("部分执行成功！成功处理: 1/2 条数据，失败行号: 2", messages.Last());
         return form;
@@ -29,6 +34,10 @@ public class SpecialFormTests
     {
         var form = Linked();
         Assert.Equal(new object[] { "学生2" }, H.Rows("select choujiang_people_name from choujiang_people100888 where choujiang_people_planCode='R1'").Select(r => r[0]));
+        // a second 执行 keeps the stored key, so the first one's rows still decrypt
+        H.Answer(() => H.Click(form, "执行BToolStripMenuItem_Click"));
+        string key = File.ReadAllText(Path.Combine(H.Dir, "logs", "bin"));
+        Assert.All(H.Rows("select choujiang_values_name from choujiang_values100888"), r => Assert.Equal("学生2", form.SafeDecrypt((string)r[0], key)));
 
         form.Show();
         Application.DoEvents();

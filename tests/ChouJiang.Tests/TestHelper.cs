@@ -158,6 +158,30 @@ public static class H
         return texts;
     }
 
+    // Runs the action, choosing the given file in the open-file dialog that it shows
+    public static void Pick(Action action, string path)
+    {
+        int ticks = 0;
+        var timer = new System.Windows.Forms.Timer { Interval = 300 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && ++ticks > 2).ToList())
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.AcceptButton.PerformClick();
+            }
+        };
+        timer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Stop();
+        }
+    }
+
     public static string Workbook(params string[][] rows)
     {
         var wb = new XSSFWorkbook();
