@@ -137,24 +137,14 @@ public static class H
     public static List<string> Answer(Action action, DialogResult answer = DialogResult.Yes, string close = "MessageBoxForm")
     {
         var texts = new List<string>();
-        var timer = new System.Windows.Forms.Timer { Interval = 20 };
-        timer.Tick += (s, e) =>
+        Ticking(action, 20, (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == close).ToList())
             {
                 texts.Add(f.GetType().Name == "MessageBoxForm" ? Get<string>(f, "msgbox_text") : f.Text);
                 f.DialogResult = answer;
             }
-        };
-        timer.Start();
-        try
-        {
-            action();
-        }
-        finally
-        {
-            timer.Stop();
-        }
+        });
         return texts;
     }
 
@@ -162,15 +152,21 @@ public static class H
     public static void Pick(Action action, string path)
     {
         int ticks = 0;
-        var timer = new System.Windows.Forms.Timer { Interval = 300 };
-        timer.Tick += (s, e) =>
+        Ticking(action, 300, (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && ++ticks > 2).ToList())
             {
                 f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 f.AcceptButton.PerformClick();
             }
-        };
+        });
+    }
+
+    // Runs the action while a timer on the UI thread calls tick, as the dialogs it opens wait
+    private static void Ticking(Action action, int interval, EventHandler tick)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = interval };
+        timer.Tick += tick;
         timer.Start();
         try
         {
