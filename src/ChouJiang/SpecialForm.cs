@@ -420,9 +420,8 @@ namespace ChouJiang
             }
         }
 
-        //24.获取Excel指定工作表里面的源数据，并将值绑定到相应的DataGridView控件上
         /// <summary>
-        /// （24）获取Excel指定工作表里面的源数据，并将值绑定到相应的DataGridView控件上
+        /// 获取Excel指定工作表里面的源数据，并将值绑定到相应的DataGridView控件上
         /// </summary>
         /// <param name="Path"></param>
         private void GetDataFromExcelWithAppointSheetName(string Path)
@@ -447,9 +446,8 @@ namespace ChouJiang
         }
 
 
-        //25.“打开”菜单项
         /// <summary>
-        /// （25）“打开”菜单项
+        /// “打开”菜单项
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>

@@ -131,7 +131,7 @@ namespace ChouJiang
             TopMost = false;
             KeyPreview = true;
             this.Text = this.Text + GlobalVariables.SharedVariable_softwareVER;
-            //1.1 读取setting.ini文件
+            //读取setting.ini文件
             CALBEVIK_JSON_SETTINGS tjs = new CALBEVIK_JSON_SETTINGS();
             CALBEVIK_JSON_SETTINGS tjs_readback = tjs.LOAD_SETTINGS_FROM_JSON(GlobalVariables.getSettingPath());
             if (tjs_readback.SETTINGS_CAN_WRITE_LOG == "1")
@@ -218,14 +218,14 @@ namespace ChouJiang
                     Environment.Exit(0);
                 }
             }
-            //3.98 初始化配置文件信息
+            //初始化配置文件信息
             my_settings_initi();
-            //3.101 遍历图片
+            //遍历图片
             listPICS = tc.get_filesList(System.Windows.Forms.Application.StartupPath + "\\images\\images\\", "*.jpg", "*.png", "*.jpeg");
             //音乐随机播放
             list_music = tc.get_filesList(System.Windows.Forms.Application.StartupPath + "\\wavs\\bg\\", "*.wav");
 
-            //3.102 位置
+            //位置
             label_titleTopMiddle.Text = "";
             label_titleCenterMiddle.Text = center_title;
             int x = 0;
@@ -241,10 +241,8 @@ namespace ChouJiang
             label_YeMa.Text = "";
             initiTimeValues();
 
-            //4.4
             string red_Str001 = GenerateRandomKey();
             string red_Str002 = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(red_Str001));
-            //5.1
             try
             {
                 if (Convert.ToDateTime(this.choujiang_time_otherE) < DateTime.Now)
@@ -1440,7 +1438,7 @@ namespace ChouJiang
         private void 准备就绪ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             label_titleTopMiddle.Font = new Font(label_titleTopMiddle.Font, FontStyle.Regular);
-            //6、点击“准备就绪”按钮，初始化
+            //点击“准备就绪”按钮，初始化
             label_titleCenterMiddle.Text = "";
             label_titleTopMiddle.Text = top_title;
             int x = 0;
