@@ -228,10 +228,8 @@ namespace ChouJiang
             //位置
             label_titleTopMiddle.Text = "";
             label_titleCenterMiddle.Text = center_title;
-            int x = 0;
-            int y = 0;
-            x = (this.ClientSize.Width - this.label_titleCenterMiddle.Width) / 2;
-            y = (this.ClientSize.Height - this.label_titleCenterMiddle.Height) / 2;
+            int x = (this.ClientSize.Width - this.label_titleCenterMiddle.Width) / 2;
+            int y = (this.ClientSize.Height - this.label_titleCenterMiddle.Height) / 2;
             this.label_titleCenterMiddle.Location = new Point(x, y);
 
             initi_Location();
@@ -241,19 +239,19 @@ namespace ChouJiang
             label_YeMa.Text = "";
             initiTimeValues();
 
-            string red_Str001 = GenerateRandomKey();
-            string red_Str002 = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(red_Str001));
+            string randomKey = GenerateRandomKey();
+            string base64Key = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(randomKey));
             try
             {
                 if (Convert.ToDateTime(this.choujiang_time_otherE) < DateTime.Now)
                 {
-                    string filePath666 = System.IO.Path.Combine(Application.StartupPath, "logs", "bin");
-                    string directoryPath666 = System.IO.Path.GetDirectoryName(filePath666);
-                    if (!System.IO.Directory.Exists(directoryPath666))
+                    string filePath = System.IO.Path.Combine(Application.StartupPath, "logs", "bin");
+                    string directoryPath = System.IO.Path.GetDirectoryName(filePath);
+                    if (!System.IO.Directory.Exists(directoryPath))
                     {
-                        System.IO.Directory.CreateDirectory(directoryPath666);
+                        System.IO.Directory.CreateDirectory(directoryPath);
                     }
-                    System.IO.File.WriteAllText(filePath666, red_Str002, System.Text.Encoding.UTF8);
+                    System.IO.File.WriteAllText(filePath, base64Key, System.Text.Encoding.UTF8);
                 }
             }
             catch
@@ -470,10 +468,8 @@ namespace ChouJiang
         }
         private void initi_Location()
         {
-            int x = 0;
-            int y = 0;
-            x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
-            y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
+            int x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
+            int y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
             this.label_titleTopMiddle.Location = new Point(x, y);
 
             x = (this.ClientSize.Width - this.label_titleCenterMiddle.Width) / 2;
@@ -496,15 +492,14 @@ namespace ChouJiang
 
         private void set_arrINT_random(int[] arr_int, int arr_count_int)
         {
-            int count_times_times = arr_count_int;
-            for (int er_jifen = 0; er_jifen < arr_count_int; er_jifen++)
+            int remaining = arr_count_int;
+            for (int i = 0; i < arr_count_int; i++)
             {
-                int rand_dex1 = randomInt(0, count_times_times);
-                int tt1 = 0;
-                tt1 = arr_int[count_times_times - 1];
-                arr_int[count_times_times - 1] = arr_int[rand_dex1];
-                arr_int[rand_dex1] = tt1;
-                count_times_times = count_times_times - 1;
+                int randomIndex = randomInt(0, remaining);
+                int temp = arr_int[remaining - 1];
+                arr_int[remaining - 1] = arr_int[randomIndex];
+                arr_int[randomIndex] = temp;
+                remaining = remaining - 1;
             }
         }
         private int randomInt(int min_value, int max_value)
@@ -763,43 +758,38 @@ namespace ChouJiang
         }
         private void set_ABstrArr_random(string[] arr_strA, string[] arr_strB, int arr_count_int)
         {
-            int count_times_times = arr_count_int;
-            for (int er_jifen = 0; er_jifen < arr_count_int; er_jifen++)
+            int remaining = arr_count_int;
+            for (int i = 0; i < arr_count_int; i++)
             {
-                int rand_dex1 = randomInt(0, count_times_times);
-                string tt1 = "";
-                string tt2 = "";
-                tt1 = arr_strA[count_times_times - 1];
-                arr_strA[count_times_times - 1] = arr_strA[rand_dex1];
-                arr_strA[rand_dex1] = tt1;
+                int randomIndex = randomInt(0, remaining);
+                string tempA = arr_strA[remaining - 1];
+                arr_strA[remaining - 1] = arr_strA[randomIndex];
+                arr_strA[randomIndex] = tempA;
                 //
-                tt2 = arr_strB[count_times_times - 1];
-                arr_strB[count_times_times - 1] = arr_strB[rand_dex1];
-                arr_strB[rand_dex1] = tt2;
-                count_times_times = count_times_times - 1;
+                string tempB = arr_strB[remaining - 1];
+                arr_strB[remaining - 1] = arr_strB[randomIndex];
+                arr_strB[randomIndex] = tempB;
+                remaining = remaining - 1;
             }
         }
         private void set_ABCstrArr_random(string[] arr_strA, string[] arr_strB, string[] arr_strC, int arr_count_int)
         {
-            int count_times_times = arr_count_int;
-            for (int er_jifen = 0; er_jifen < arr_count_int; er_jifen++)
+            int remaining = arr_count_int;
+            for (int i = 0; i < arr_count_int; i++)
             {
-                int rand_dex1 = randomInt(0, count_times_times);
-                string tt1 = "";
-                string tt2 = "";
-                string tt3 = "";
-                tt1 = arr_strA[count_times_times - 1];
-                arr_strA[count_times_times - 1] = arr_strA[rand_dex1];
-                arr_strA[rand_dex1] = tt1;
+                int randomIndex = randomInt(0, remaining);
+                string tempA = arr_strA[remaining - 1];
+                arr_strA[remaining - 1] = arr_strA[randomIndex];
+                arr_strA[randomIndex] = tempA;
                 //
-                tt2 = arr_strB[count_times_times - 1];
-                arr_strB[count_times_times - 1] = arr_strB[rand_dex1];
-                arr_strB[rand_dex1] = tt2;
+                string tempB = arr_strB[remaining - 1];
+                arr_strB[remaining - 1] = arr_strB[randomIndex];
+                arr_strB[randomIndex] = tempB;
                 //
-                tt3 = arr_strC[count_times_times - 1];
-                arr_strC[count_times_times - 1] = arr_strC[rand_dex1];
-                arr_strC[rand_dex1] = tt3;
-                count_times_times = count_times_times - 1;
+                string tempC = arr_strC[remaining - 1];
+                arr_strC[remaining - 1] = arr_strC[randomIndex];
+                arr_strC[randomIndex] = tempC;
+                remaining = remaining - 1;
             }
         }
 
@@ -839,15 +829,10 @@ namespace ChouJiang
                 MessageBox.Show("首先导入数据，然后设置摇号主题和中奖数量，最后准备就绪，就可以摇号了。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            int red_Int301 = 0;
-            int red_Int302 = 0;
-
             if (timer_YaoHao.Enabled)
             {
                 //判断 按钮是不是不好使
-                DateTime red_DT_Now = DateTime.Now;
-                DateTime red_DT_start = Convert.ToDateTime(yao_hao_start_time);
-                if (red_DT_Now <= red_DT_start.AddSeconds(Convert.ToInt32(comboBox_seconds)))
+                if (DateTime.Now <= Convert.ToDateTime(yao_hao_start_time).AddSeconds(Convert.ToInt32(comboBox_seconds)))
                 {
                     return;
                 }
@@ -865,10 +850,10 @@ namespace ChouJiang
                 }
                 //中奖人员
                 //按照数据库抽奖名额
-                red_Int301 = ChouJiangRoundPlanNumberArr[CurrentRound];
-                if (red_Int301 > MaxPeopleSize)
+                int need = ChouJiangRoundPlanNumberArr[CurrentRound];
+                if (need > MaxPeopleSize)
                 {
-                    red_Int301 = MaxPeopleSize;
+                    need = MaxPeopleSize;
                 }
                 //还存在内定
                 if (MaxGODSSize > 0)
@@ -877,36 +862,36 @@ namespace ChouJiang
                     {
                         MaxGODSSize = MaxPeopleSize;
                     }
-                    if (MaxGODSSize > red_Int301)
+                    if (MaxGODSSize > need)
                     {
-                        MaxGODSSize = red_Int301;
+                        MaxGODSSize = need;
                     }
                     //将内定随机放入列表前面即可
-                    for (int red_Int_ii = 0; red_Int_ii < my_index_arr.Length; red_Int_ii++)
+                    for (int i = 0; i < my_index_arr.Length; i++)
                     {
-                        my_index_arr[red_Int_ii] = red_Int_ii;
+                        my_index_arr[i] = i;
                     }
 
-                    set_arrINT_random(my_index_arr, red_Int301);
+                    set_arrINT_random(my_index_arr, need);
 
-                    for (int er_jifen = 0; er_jifen < MaxGODSSize; er_jifen++)
+                    for (int i = 0; i < MaxGODSSize; i++)
                     {
-                        ChouJiangPeopleKeyArr[my_index_arr[er_jifen]] = ChouJiangGODSKeyArr[er_jifen];
-                        ChouJiangPeopleLeftArr[my_index_arr[er_jifen]] = ChouJiangGODSLeftArr[er_jifen];
-                        ChouJiangPeopleRightArr[my_index_arr[er_jifen]] = ChouJiangGODSRightArr[er_jifen];
+                        ChouJiangPeopleKeyArr[my_index_arr[i]] = ChouJiangGODSKeyArr[i];
+                        ChouJiangPeopleLeftArr[my_index_arr[i]] = ChouJiangGODSLeftArr[i];
+                        ChouJiangPeopleRightArr[my_index_arr[i]] = ChouJiangGODSRightArr[i];
                     }
                 }
-                rollResult(red_Int301);
+                rollResult(need);
                 timer_YaoHao.Enabled = false;
                 pictureBox1.Image = Image.FromFile(Path.Combine(Application.StartupPath, "images", "start.png"));
-                red_Int302 = updatePeople(this.label_titleTopMiddle.Text, red_Int301);
-                if (red_Int302 == red_Int301)
+                int updatedCount = updatePeople(this.label_titleTopMiddle.Text, need);
+                if (updatedCount == need)
                 {
                     label_titleTopMiddle.Font = new Font(label_titleTopMiddle.Font, FontStyle.Underline);
                 }
                 else
                 {
-                    tc.write_normemex_class_action_info("timer_YaoHao.Enabled", red_Int302.ToString() + "!=" + red_Int301.ToString());
+                    tc.write_normemex_class_action_info("timer_YaoHao.Enabled", updatedCount.ToString() + "!=" + need.ToString());
                     MessageBox.Show("未知错误！！！");
                 }
 
@@ -936,10 +921,8 @@ namespace ChouJiang
                 label_titleCenterMiddle.Text = "";
 
                 label_titleTopMiddle.Text = ChouJiangRoundPlanNameArr[CurrentRound];
-                int x = 0;
-                int y = 0;
-                x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
-                y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
+                int x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
+                int y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
                 this.label_titleTopMiddle.Location = new Point(x, y);
 
                 try
@@ -983,122 +966,120 @@ namespace ChouJiang
         private void timer_YaoHao_Tick(object sender, EventArgs e)
         {
             set_ABCstrArr_random(ChouJiangPeopleKeyArr, ChouJiangPeopleLeftArr, ChouJiangPeopleRightArr, MaxPeopleSize);
-            int red_Int301 = ChouJiangRoundPlanNumberArr[CurrentRound];
-            if (red_Int301 > MaxPeopleSize)
+            int need = ChouJiangRoundPlanNumberArr[CurrentRound];
+            if (need > MaxPeopleSize)
             {
-                red_Int301 = MaxPeopleSize;
+                need = MaxPeopleSize;
             }
-            rollResult(red_Int301);
+            rollResult(need);
         }
         private void rollResult(int need)
         {
-            int red_Int_need = ChouJiangRoundNo1Arr[CurrentRound];
             int[] portions;
-            DistributeItems(need, red_Int_need, out portions);
+            DistributeItems(need, ChouJiangRoundNo1Arr[CurrentRound], out portions);
             int n = portions.Length;
             if (n == 1)
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
             }
             else if (n == 2)
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
                 if (listView2 != null)
                 {
-                    AddOneHundredItemsToListView(listView2, portions[0], portions[0] + portions[1]);
+                    ShowItemsInListView(listView2, portions[0], portions[0] + portions[1]);
                 }
             }
             else if (n == 3)
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
                 if (listView2 != null)
                 {
-                    AddOneHundredItemsToListView(listView2, portions[0], portions[0] + portions[1]);
+                    ShowItemsInListView(listView2, portions[0], portions[0] + portions[1]);
                 }
                 if (listView3 != null)
                 {
-                    AddOneHundredItemsToListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
+                    ShowItemsInListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
                 }
             }
             else if (n == 4)
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
                 if (listView2 != null)
                 {
-                    AddOneHundredItemsToListView(listView2, portions[0], portions[0] + portions[1]);
+                    ShowItemsInListView(listView2, portions[0], portions[0] + portions[1]);
                 }
                 if (listView3 != null)
                 {
-                    AddOneHundredItemsToListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
+                    ShowItemsInListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
                 }
                 if (listView4 != null)
                 {
-                    AddOneHundredItemsToListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
+                    ShowItemsInListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
                 }
             }
             else if (n == 5)
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
                 if (listView2 != null)
                 {
-                    AddOneHundredItemsToListView(listView2, portions[0], portions[0] + portions[1]);
+                    ShowItemsInListView(listView2, portions[0], portions[0] + portions[1]);
                 }
                 if (listView3 != null)
                 {
-                    AddOneHundredItemsToListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
+                    ShowItemsInListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
                 }
                 if (listView4 != null)
                 {
-                    AddOneHundredItemsToListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
+                    ShowItemsInListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
                 }
                 if (listView5 != null)
                 {
-                    AddOneHundredItemsToListView(listView5, portions[0] + portions[1] + portions[2] + portions[3], portions[0] + portions[1] + portions[2] + portions[3] + portions[4]);
+                    ShowItemsInListView(listView5, portions[0] + portions[1] + portions[2] + portions[3], portions[0] + portions[1] + portions[2] + portions[3] + portions[4]);
                 }
             }
             else
             {
                 if (listView1 != null)
                 {
-                    AddOneHundredItemsToListView(listView1, 0, portions[0]);
+                    ShowItemsInListView(listView1, 0, portions[0]);
                 }
                 if (listView2 != null)
                 {
-                    AddOneHundredItemsToListView(listView2, portions[0], portions[0] + portions[1]);
+                    ShowItemsInListView(listView2, portions[0], portions[0] + portions[1]);
                 }
                 if (listView3 != null)
                 {
-                    AddOneHundredItemsToListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
+                    ShowItemsInListView(listView3, portions[0] + portions[1], portions[0] + portions[1] + portions[2]);
                 }
                 if (listView4 != null)
                 {
-                    AddOneHundredItemsToListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
+                    ShowItemsInListView(listView4, portions[0] + portions[1] + portions[2], portions[0] + portions[1] + portions[2] + portions[3]);
                 }
                 if (listView5 != null)
                 {
-                    AddOneHundredItemsToListView(listView5, portions[0] + portions[1] + portions[2] + portions[3], portions[0] + portions[1] + portions[2] + portions[3] + portions[4]);
+                    ShowItemsInListView(listView5, portions[0] + portions[1] + portions[2] + portions[3], portions[0] + portions[1] + portions[2] + portions[3] + portions[4]);
                 }
             }
 
         }
-        private void AddOneHundredItemsToListView(ListView listView, int start, int end)
+        private void ShowItemsInListView(ListView listView, int start, int end)
         {
-            int index;
             if (listView.Items.Count == 0)
             {
                 for (int i = 0; i < 15; ++i)
@@ -1111,7 +1092,7 @@ namespace ChouJiang
                 }
             }
             //记录start-end范围内的数据
-            index = 0;
+            int index = 0;
             for (int i = start; i < end; ++i)
             {
                 if (index >= 15)
@@ -1155,7 +1136,7 @@ namespace ChouJiang
             choujiang_time_cS = "";
             choujiang_time_cE = "";
 
-            string sql3 = "SELECT * "
+            string sql = "SELECT * "
                 + "FROM choujiang_time" + CustomerID
                 + " WHERE choujiang_time_key = 100001;";
             try
@@ -1163,7 +1144,7 @@ namespace ChouJiang
                 using (SqlConnection conn = new SqlConnection(DATASOURCE_STR))
                 {
                     conn.Open();
-                    using (SqlCommand cmd = new SqlCommand(sql3, conn))
+                    using (SqlCommand cmd = new SqlCommand(sql, conn))
                     {
                         using (SqlDataReader sd = cmd.ExecuteReader())
                         {
@@ -1192,13 +1173,13 @@ namespace ChouJiang
             }
         }
         //获取数据
-        private void LoadPeople(string temp_str, bool neiDing)
+        private void LoadPeople(string markPlanState, bool neiDing)
         {
             Array.Clear(ChouJiangGODSKeyArr, 0, ChouJiangGODSKeyArr.Length);
             Array.Clear(ChouJiangGODSLeftArr, 0, ChouJiangGODSLeftArr.Length);
             Array.Clear(ChouJiangGODSRightArr, 0, ChouJiangGODSRightArr.Length);
             MaxGODSSize = 0;
-            string sql2 = "select * from choujiang_people" + CustomerID + " where choujiang_people_markPlanState = @markPlanState and choujiang_people_invalid=1 ";
+            string sql = "select * from choujiang_people" + CustomerID + " where choujiang_people_markPlanState = @markPlanState and choujiang_people_invalid=1 ";
             if (neiDing)
             {
                 //时间allinone
@@ -1206,20 +1187,20 @@ namespace ChouJiang
                 DateTime otherS, otherE;
                 if (DateTime.TryParse(choujiang_time_otherS, out otherS) && DateTime.TryParse(choujiang_time_otherE, out otherE) && otherS < DateTime.Now && DateTime.Now < otherE && uiSwitch_neiding == "1")
                 {
-                    sql2 += " and choujiang_people_planCode not in (select choujiang_round_planCode from choujiang_round" + CustomerID + ")";
+                    sql += " and choujiang_people_planCode not in (select choujiang_round_planCode from choujiang_round" + CustomerID + ")";
                     LoadGODS(ChouJiangRoundPlanCodeArr[CurrentRound]);
                 }
             }
-            sql2 += " order by choujiang_people_key;";
+            sql += " order by choujiang_people_key;";
             Array.Clear(ChouJiangPeopleKeyArr, 0, ChouJiangPeopleKeyArr.Length);
             Array.Clear(ChouJiangPeopleLeftArr, 0, ChouJiangPeopleLeftArr.Length);
             Array.Clear(ChouJiangPeopleRightArr, 0, ChouJiangPeopleRightArr.Length);
             MaxPeopleSize = 0;
             using (SqlConnection conn = new SqlConnection(DATASOURCE_STR))
             {
-                using (SqlCommand cmd = new SqlCommand(sql2, conn))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@markPlanState", temp_str);
+                    cmd.Parameters.AddWithValue("@markPlanState", markPlanState);
                     conn.Open();
                     using (SqlDataReader sd = cmd.ExecuteReader())
                     {
@@ -1235,18 +1216,18 @@ namespace ChouJiang
             }
             set_ABCstrArr_random(ChouJiangPeopleKeyArr, ChouJiangPeopleLeftArr, ChouJiangPeopleRightArr, MaxPeopleSize);
         }
-        private void LoadGODS(string temp_planCode)
+        private void LoadGODS(string planCode)
         {
             Array.Clear(ChouJiangGODSKeyArr, 0, ChouJiangGODSKeyArr.Length);
             Array.Clear(ChouJiangGODSLeftArr, 0, ChouJiangGODSLeftArr.Length);
             Array.Clear(ChouJiangGODSRightArr, 0, ChouJiangGODSRightArr.Length);
             MaxGODSSize = 0;
-            string sql2 = "select * from choujiang_people" + CustomerID + " where choujiang_people_planCode = @planCode and choujiang_people_invalid=1 ";
+            string sql = "select * from choujiang_people" + CustomerID + " where choujiang_people_planCode = @planCode and choujiang_people_invalid=1 ";
             using (SqlConnection conn = new SqlConnection(DATASOURCE_STR))
             {
-                using (SqlCommand cmd = new SqlCommand(sql2, conn))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@planCode", (object)temp_planCode ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@planCode", (object)planCode ?? DBNull.Value);
                     conn.Open();
                     using (SqlDataReader sd = cmd.ExecuteReader())
                     {
@@ -1308,51 +1289,51 @@ namespace ChouJiang
                 listView5 = null;
             }
         }
-        private void InitiListViews(int n, int[] ARR)
+        private void InitiListViews(int n, int[] columnWidths)
         {
             if (n == 1)
             {
-                listView1 = InitializeListView(listView1, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
             }
             else if (n == 2)
             {
-                listView1 = InitializeListView(listView1, ARR);
-                listView2 = InitializeListView(listView2, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
+                listView2 = InitializeListView(listView2, columnWidths);
             }
             else if (n == 3)
             {
-                listView1 = InitializeListView(listView1, ARR);
-                listView2 = InitializeListView(listView2, ARR);
-                listView3 = InitializeListView(listView3, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
+                listView2 = InitializeListView(listView2, columnWidths);
+                listView3 = InitializeListView(listView3, columnWidths);
             }
             else if (n == 4)
             {
-                listView1 = InitializeListView(listView1, ARR);
-                listView2 = InitializeListView(listView2, ARR);
-                listView3 = InitializeListView(listView3, ARR);
-                listView4 = InitializeListView(listView4, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
+                listView2 = InitializeListView(listView2, columnWidths);
+                listView3 = InitializeListView(listView3, columnWidths);
+                listView4 = InitializeListView(listView4, columnWidths);
             }
             else if (n == 5)
             {
-                listView1 = InitializeListView(listView1, ARR);
-                listView2 = InitializeListView(listView2, ARR);
-                listView3 = InitializeListView(listView3, ARR);
-                listView4 = InitializeListView(listView4, ARR);
-                listView5 = InitializeListView(listView5, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
+                listView2 = InitializeListView(listView2, columnWidths);
+                listView3 = InitializeListView(listView3, columnWidths);
+                listView4 = InitializeListView(listView4, columnWidths);
+                listView5 = InitializeListView(listView5, columnWidths);
             }
             else
             {
-                listView1 = InitializeListView(listView1, ARR);
-                listView2 = InitializeListView(listView2, ARR);
-                listView3 = InitializeListView(listView3, ARR);
-                listView4 = InitializeListView(listView4, ARR);
-                listView5 = InitializeListView(listView5, ARR);
+                listView1 = InitializeListView(listView1, columnWidths);
+                listView2 = InitializeListView(listView2, columnWidths);
+                listView3 = InitializeListView(listView3, columnWidths);
+                listView4 = InitializeListView(listView4, columnWidths);
+                listView5 = InitializeListView(listView5, columnWidths);
             }
             CenterListView();
             this.Resize -= new EventHandler(MainForm_Resize);
             this.Resize += new EventHandler(MainForm_Resize);
         }
-        private ListView InitializeListView(ListView listView, int[] ints)
+        private ListView InitializeListView(ListView listView, int[] columnWidths)
         {
             listView = new ListView
             {
@@ -1368,9 +1349,9 @@ namespace ChouJiang
             };
             set_my_color(listView, comboBox_textColor);
 
-            for (int i = 0; i < ints.Length; i++)
+            for (int i = 0; i < columnWidths.Length; i++)
             {
-                listView.Columns.Add("Column" + i.ToString(), ints[i], HorizontalAlignment.Center);
+                listView.Columns.Add("Column" + i.ToString(), columnWidths[i], HorizontalAlignment.Center);
             }
 
 
@@ -1441,10 +1422,8 @@ namespace ChouJiang
             //点击“准备就绪”按钮，初始化
             label_titleCenterMiddle.Text = "";
             label_titleTopMiddle.Text = top_title;
-            int x = 0;
-            int y = 0;
-            x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
-            y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
+            int x = (this.ClientSize.Width - this.label_titleTopMiddle.Width) / 2;
+            int y = (this.ClientSize.Height / 6) - this.label_titleTopMiddle.Height;
             this.label_titleTopMiddle.Location = new Point(x, y);
 
             if (listView1 == null)
@@ -1524,23 +1503,23 @@ namespace ChouJiang
             //重置所有的界面
             my_settings_initi();
         }
-        private int updatePeople(string temp_theme, int temp_need)
+        private int updatePeople(string theme, int need)
         {
             // 每次更新500条记录
             int batchSize = 500;
             int totalUpdated = 0;
 
-            for (int startIndex = 0; startIndex < temp_need; startIndex += batchSize)
+            for (int startIndex = 0; startIndex < need; startIndex += batchSize)
             {
                 string batchSql = "";
 
-                for (int i = startIndex; i < Math.Min(startIndex + batchSize, temp_need); i++)
+                for (int i = startIndex; i < Math.Min(startIndex + batchSize, need); i++)
                 {
-                    batchSql += "\r\n                    UPDATE choujiang_people" + CustomerID + " \r\n                    SET choujiang_people_markPlanState = '" + (temp_theme ?? "").Replace("'", "''") + "',\r\n                    choujiang_people_selectedTime = GETDATE()\r\n                    WHERE choujiang_people_markPlanState='谢谢参与' \r\n                    AND choujiang_people" + field01 + " = '" + ChouJiangPeopleKeyArr[i].Replace("'", "''") + "'" +
+                    batchSql += "\r\n                    UPDATE choujiang_people" + CustomerID + " \r\n                    SET choujiang_people_markPlanState = '" + (theme ?? "").Replace("'", "''") + "',\r\n                    choujiang_people_selectedTime = GETDATE()\r\n                    WHERE choujiang_people_markPlanState='谢谢参与' \r\n                    AND choujiang_people" + field01 + " = '" + ChouJiangPeopleKeyArr[i].Replace("'", "''") + "'" +
                                      "\r\n                    AND choujiang_people" + field02 + " = '" + ChouJiangPeopleLeftArr[i].Replace("'", "''") + "'" +
                                      "\r\n                    AND choujiang_people" + field03 + " = '" + ChouJiangPeopleRightArr[i].Replace("'", "''") + "'";
 
-                    if (i < Math.Min(startIndex + batchSize, temp_need) - 1)
+                    if (i < Math.Min(startIndex + batchSize, need) - 1)
                     {
                         batchSql += ";";
                     }
