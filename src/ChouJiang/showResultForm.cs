@@ -13,7 +13,7 @@ namespace ChouJiang
     {
         #region 变量
         CALBEVIK_COMMON_CLASS ZCC = new CALBEVIK_COMMON_CLASS();
-        bool openSQL = new bool();
+        bool openSQL;
         normemex_class tc = new normemex_class();
         string DATASOURCE_STR = "";//数据库连接字符串
         string DATASOURCE_STR004 = "";//数据库连接字符串
@@ -34,15 +34,15 @@ namespace ChouJiang
         #endregion
 
         #region 摇号序列结果显示功能相关变量
-        int text_maxLines_int = new int();//一列显示文字多少行
+        int text_maxLines_int;//一列显示文字多少行
        
-        int text_size_int = new int();//文字大小
-        int text_lineHeight_int = new int();//行高
-        int max_page_int = new int();//能显示多少页
+        int text_size_int;//文字大小
+        int text_lineHeight_int;//行高
+        int max_page_int;//能显示多少页
        
-        int index_lastNext_count = new int();//现在是第几个切屏动画
+        int index_lastNext_count;//现在是第几个切屏动画
         
-        int max_lastNext_count = new int();//能切换多少次动画
+        int max_lastNext_count;//能切换多少次动画
 
         #endregion
         public showResultForm()
@@ -101,12 +101,12 @@ namespace ChouJiang
 
             // The path is relative to the executable's folder. Missing keys are passed to
             // get_int_by_str as read.
-            normemex_ini500 zdstini = new normemex_ini500(Application.StartupPath + "\\settings\\other.ini");
+            normemex_ini500 otherIni = new normemex_ini500(Application.StartupPath + "\\settings\\other.ini");
             ////初始化参数
-            this.text_maxLines_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "maxLines_int"));
+            this.text_maxLines_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "maxLines_int"));
           
-            this.text_size_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "text_size"));
-            this.text_lineHeight_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "line_height"));
+            this.text_size_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "text_size"));
+            this.text_lineHeight_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "line_height"));
 
             //DataGridView表头居中
             dataGridView1.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -121,10 +121,7 @@ namespace ChouJiang
             dataGridView2.Enabled = false;
 
             // Each grid is half the width of the primary screen, on which the maximised form opens.
-            Rectangle rect = Screen.PrimaryScreen.Bounds;
-            int screen_width = rect.Width;
-            int screen_height = rect.Height;
-            int widthDGV = screen_width/ 2;
+            int widthDGV = Screen.PrimaryScreen.Bounds.Width / 2;
 
             this.dataGridView1.Width = widthDGV;
               this.dataGridView2.Width = widthDGV;
@@ -330,8 +327,8 @@ namespace ChouJiang
 
             // Screen i shows page 2i on the left and page 2i+1 on the right. On the last screen of
             // an odd page count, the right grid's query returns no rows.
-            this.get_info_left(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
-            this.get_info_left(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
+            this.get_info_page(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
+            this.get_info_page(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
         }
 
         /// <summary>
@@ -413,16 +410,14 @@ namespace ChouJiang
         /// <param name="no">第几页</param>
         /// <param name="count">几行</param>
         /// <returns></returns>
-        private bool get_info_left(DataGridView dgv, int no,int count)
+        private bool get_info_page(DataGridView dgv, int no,int count)
         {
             SqlConnection con = new SqlConnection(DATASOURCE_STR);
-            SqlDataAdapter dataAdapter;
-
             // TOP has no offset here, so page `no` (0-based) skips the first no*count numbers
             // through the NOT IN subquery. Page 0 gives "top 0", which excludes nothing. Both
             // WHERE filters must stay identical to each other and to the count query, or pages and
             // page totals disagree.
-            dataAdapter = new SqlDataAdapter("Select top " +count+" * From choujiang_people"+CustomerID+" where choujiang_people_no1 " +
+            SqlDataAdapter dataAdapter = new SqlDataAdapter("Select top " +count+" * From choujiang_people"+CustomerID+" where choujiang_people_no1 " +
                 " not in ( select top " +no *count+ " " + 
                 "choujiang_people_no1 from choujiang_people" + CustomerID + " where choujiang_people_markPlanState<>'谢谢参与' and choujiang_people_invalid=1 ORDER BY choujiang_people_no1 " +
                 " ) " +
@@ -500,25 +495,23 @@ namespace ChouJiang
         private void set_choujiang_people_no1()
         {
             SqlConnection con = new SqlConnection(DATASOURCE_STR);
-            SqlDataAdapter dataAdapter;
-
             // Rows are renumbered 1..n in selection-time order, and all updates go to the database
             // as one batch. With no matching rows, an empty batch is passed to exe_sql_bool.
-            dataAdapter = new SqlDataAdapter("select choujiang_people_key from choujiang_people" + CustomerID + " where choujiang_people_markPlanState<>'谢谢参与' and choujiang_people_invalid=1 order by choujiang_people_selectedTime;", DATASOURCE_STR);
+            SqlDataAdapter dataAdapter = new SqlDataAdapter("select choujiang_people_key from choujiang_people" + CustomerID + " where choujiang_people_markPlanState<>'谢谢参与' and choujiang_people_invalid=1 order by choujiang_people_selectedTime;", DATASOURCE_STR);
             try
             {
                 con.Open();
                 DataSet ds = new DataSet();
                 dataAdapter.Fill(ds);
-                int count__int = 0;
+                int count = 0;
                 string sql_str = "";
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
-                    count__int += 1;
+                    count += 1;
                     // Single quotes are doubled so a key containing one stays inside the SQL
                     // string literal.
                     string calbevikKey = row["choujiang_people_key"].ToString().Replace("'", "''");
-                    sql_str += "update choujiang_people" + CustomerID + " set choujiang_people_no1='" + count__int + "' where choujiang_people_key='" + calbevikKey + "';";
+                    sql_str += "update choujiang_people" + CustomerID + " set choujiang_people_no1='" + count + "' where choujiang_people_key='" + calbevikKey + "';";
                 }
                 con.Close();
                 tc.exe_sql_bool(DATASOURCE_STR, sql_str);
@@ -625,8 +618,8 @@ namespace ChouJiang
                     }
                 }
 
-                this.get_info_left(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
-                this.get_info_left(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
+                this.get_info_page(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
+                this.get_info_page(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
             }
             else if (e.KeyCode == Keys.Down)
             {
@@ -652,8 +645,8 @@ namespace ChouJiang
                     }
                 }
 
-                this.get_info_left(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
-                this.get_info_left(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
+                this.get_info_page(dataGridView1, (this.index_lastNext_count * 2), text_maxLines_int);
+                this.get_info_page(dataGridView2, (this.index_lastNext_count * 2 + 1), text_maxLines_int);
             }
             else if (e.KeyCode == Keys.S)
             {
@@ -664,12 +657,12 @@ namespace ChouJiang
 
                 // The page size, font size and line height are all reapplied: the grid styles are
                 // rebuilt before my_settings_initi reloads the pages.
-                normemex_ini500 zdstini = new normemex_ini500(Application.StartupPath + "\\settings\\other.ini");
+                normemex_ini500 otherIni = new normemex_ini500(Application.StartupPath + "\\settings\\other.ini");
                 ////初始化参数
-                this.text_maxLines_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "maxLines_int"));
+                this.text_maxLines_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "maxLines_int"));
                 
-                this.text_size_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "text_size"));
-                this.text_lineHeight_int = tc.get_int_by_str(zdstini.IniReadValue("showResult", "line_height"));
+                this.text_size_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "text_size"));
+                this.text_lineHeight_int = tc.get_int_by_str(otherIni.IniReadValue("showResult", "line_height"));
                 this.initi_dataGrid1();
                 this.initi_dataGrid2();
 
