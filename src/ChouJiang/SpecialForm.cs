@@ -259,8 +259,7 @@ namespace ChouJiang
         /// <param name="e"></param>
         private void 参与者查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string sql = "";
-            sql = "select * from choujiang_people" + CustomerID + " where choujiang_people_planCode in (select choujiang_round_planCode from choujiang_round" + CustomerID + ")";
+            string sql = "select * from choujiang_people" + CustomerID + " where choujiang_people_planCode in (select choujiang_round_planCode from choujiang_round" + CustomerID + ")";
             get_listView_people_info(DATASOURCE_STR, sql);
         }
 
@@ -271,8 +270,7 @@ namespace ChouJiang
         /// <param name="e"></param>
         private void 抽签论查询BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string sql = "";
-            sql = "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode in (select choujiang_people_planCode from choujiang_people" + CustomerID + ")";
+            string sql = "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode in (select choujiang_people_planCode from choujiang_people" + CustomerID + ")";
             get_listView_round_info(DATASOURCE_STR, sql);
         }
 
@@ -312,41 +310,39 @@ namespace ChouJiang
                 DataSet ds = new DataSet();
                 da.Fill(ds);
 
-                string todayDate = DateTime.Now.Year.ToString().PadLeft(4, '0') + "-" + DateTime.Now.Month.ToString().PadLeft(2, '0') + "-" + DateTime.Now.Day.ToString().PadLeft(2, '0');
-
-                string[] edgArray = new string[9];
-                foreach (DataRow edgDataRow in ds.Tables[0].Rows)
+                string[] itemTexts = new string[9];
+                foreach (DataRow row in ds.Tables[0].Rows)
                 {
-                    edgArray[0] = "";
-                    edgArray[1] = edgDataRow["choujiang_people_name"].ToString();
-                    edgArray[2] = edgDataRow["choujiang_people_contact1"].ToString();
-                    edgArray[3] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode='" + edgDataRow["choujiang_people_planCode"].ToString().Replace("'", "''") + "';", "choujiang_round_code");
-                    edgArray[4] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode='" + edgDataRow["choujiang_people_planCode"].ToString().Replace("'", "''") + "';", "choujiang_round_planName");
-                    ListViewItem edgListViewItem = new ListViewItem(edgArray, 0);
-                    this.listView_1.Items.Add(edgListViewItem);
+                    itemTexts[0] = "";
+                    itemTexts[1] = row["choujiang_people_name"].ToString();
+                    itemTexts[2] = row["choujiang_people_contact1"].ToString();
+                    itemTexts[3] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode='" + row["choujiang_people_planCode"].ToString().Replace("'", "''") + "';", "choujiang_round_code");
+                    itemTexts[4] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select * from choujiang_round" + CustomerID + " where choujiang_round_planCode='" + row["choujiang_people_planCode"].ToString().Replace("'", "''") + "';", "choujiang_round_planName");
+                    ListViewItem item = new ListViewItem(itemTexts, 0);
+                    this.listView_1.Items.Add(item);
                 }
                 conn.Close();
-                int number001 = 0;
-                int number011 = 0;
+                int totalCount = 0;
+                int abnormalCount = 0;
                 for (int i = 0; i < this.listView_1.Items.Count; i++)
                 {
-                    this.listView_1.Items[i].SubItems[0].Text = ((i + 1)).ToString();
-                    number001++;
+                    this.listView_1.Items[i].SubItems[0].Text = (i + 1).ToString();
+                    totalCount++;
                     if (this.listView_1.Items[i].SubItems[3].Text.Trim() == "-1" || this.listView_1.Items[i].SubItems[3].Text.Trim() == "0")
                     {
                         this.listView_1.Items[i].ForeColor = Color.Black;
                         this.listView_1.Items[i].BackColor = Color.Yellow;
                         this.listView_1.Items[i].Font = new Font("宋体", groupBox2.Font.Size, FontStyle.Bold);
-                        number011++;
+                        abnormalCount++;
                     }
                 }
-                toolStripTextBox2.Text = "参与者查询：当前总共有" + number001.ToString() + "条数据，其中有" + number011.ToString() + "条异常！";
+                toolStripTextBox2.Text = "参与者查询：当前总共有" + totalCount.ToString() + "条数据，其中有" + abnormalCount.ToString() + "条异常！";
             }
-            catch (Exception xee)
+            catch (Exception ex)
             {
                 conn.Close();
                 toolStripTextBox2.Text = "参与者查询：查询出现异常";
-                tc.write_normemex_class_action_info("updateListView_iHouse", xee.ToString());
+                tc.write_normemex_class_action_info("updateListView_iHouse", ex.ToString());
             }
         }
 
@@ -375,44 +371,42 @@ namespace ChouJiang
                 DataSet ds = new DataSet();
                 da.Fill(ds);
 
-                string todayDate = DateTime.Now.Year.ToString().PadLeft(4, '0') + "-" + DateTime.Now.Month.ToString().PadLeft(2, '0') + "-" + DateTime.Now.Day.ToString().PadLeft(2, '0');
-
-                string[] edgArray = new string[9];
-                foreach (DataRow edgDataRow in ds.Tables[0].Rows)
+                string[] itemTexts = new string[9];
+                foreach (DataRow row in ds.Tables[0].Rows)
                 {
-                    edgArray[0] = "";
-                    edgArray[1] = edgDataRow["choujiang_round_code"].ToString();
-                    edgArray[2] = edgDataRow["choujiang_round_planName"].ToString();
-                    edgArray[3] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select count(*) as count from choujiang_people" + CustomerID + " where choujiang_people_planCode='" + edgDataRow["choujiang_round_planCode"].ToString().Replace("'", "''") + "'", "count");
-                    ListViewItem edgListViewItem = new ListViewItem(edgArray, 0);
-                    this.listView_1.Items.Add(edgListViewItem);
+                    itemTexts[0] = "";
+                    itemTexts[1] = row["choujiang_round_code"].ToString();
+                    itemTexts[2] = row["choujiang_round_planName"].ToString();
+                    itemTexts[3] = tc.get_something_by_sql_from_db(DATASOURCE_STR, "select count(*) as count from choujiang_people" + CustomerID + " where choujiang_people_planCode='" + row["choujiang_round_planCode"].ToString().Replace("'", "''") + "'", "count");
+                    ListViewItem item = new ListViewItem(itemTexts, 0);
+                    this.listView_1.Items.Add(item);
                 }
                 conn.Close();
-                int number001 = 0;
-                int number011 = 0;
+                int totalCount = 0;
+                int abnormalCount = 0;
                 for (int i = 0; i < this.listView_1.Items.Count; i++)
                 {
-                    this.listView_1.Items[i].SubItems[0].Text = ((i + 1)).ToString();
-                    number001++;
+                    this.listView_1.Items[i].SubItems[0].Text = (i + 1).ToString();
+                    totalCount++;
                     if (this.listView_1.Items[i].SubItems[3].Text.Trim() == "-1" || this.listView_1.Items[i].SubItems[3].Text.Trim() == "0")
                     {
                         this.listView_1.Items[i].ForeColor = Color.Black;
                         this.listView_1.Items[i].BackColor = Color.Yellow;
                         this.listView_1.Items[i].Font = new Font("宋体", groupBox2.Font.Size, FontStyle.Bold);
-                        number011++;
+                        abnormalCount++;
                     }
                 }
-                toolStripTextBox2.Text = "抽签轮查询：当前总共有" + number001.ToString() + "条数据，其中有" + number011.ToString() + "条异常！";
+                toolStripTextBox2.Text = "抽签轮查询：当前总共有" + totalCount.ToString() + "条数据，其中有" + abnormalCount.ToString() + "条异常！";
             }
-            catch (Exception xee)
+            catch (Exception ex)
             {
                 conn.Close();
                 toolStripTextBox2.Text = "抽签轮查询：查询出现异常";
-                tc.write_normemex_class_action_info("updateListView_iHouse_info", xee.ToString());
+                tc.write_normemex_class_action_info("updateListView_iHouse_info", ex.ToString());
             }
         }
 
-        private void DaoRuForm_KeyDown(object sender, KeyEventArgs e)
+        private void SpecialForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -460,10 +454,10 @@ namespace ChouJiang
             }
             if (od.ShowDialog() == DialogResult.OK)
             {
-                string file001 = od.FileName;
+                string fileName = od.FileName;
                 try
                 {
-                    GetDataFromExcelWithAppointSheetName(file001);
+                    GetDataFromExcelWithAppointSheetName(fileName);
                 }
                 catch (Exception ex)
                 {
@@ -474,7 +468,7 @@ namespace ChouJiang
                 {
                     this.dataGridView2.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 }
-                defaultfilePath = Path.GetDirectoryName(file001);
+                defaultfilePath = Path.GetDirectoryName(fileName);
             }
         }
 
@@ -659,11 +653,11 @@ namespace ChouJiang
                     string encryptedName = Encrypt(temp_xue_sheng_xing_ming, defaultKey);
                     string encryptedIdCard = Encrypt(temp_xue_sheng_shen_feng_zheng, defaultKey);
                     string encryptedRoundCode = Encrypt(round_code, defaultKey);
-                    string sql_tmp007 = "insert into choujiang_values" + CustomerID + " values('" + encryptedName + "','" + encryptedIdCard + "',1,1,'" + encryptedRoundCode + "');";
+                    string insertSql = "insert into choujiang_values" + CustomerID + " values('" + encryptedName + "','" + encryptedIdCard + "',1,1,'" + encryptedRoundCode + "');";
 
-                    string sql_tmp00cc = "update choujiang_people" + CustomerID + " set choujiang_people_planCode='" + round_code.Replace("'", "''") + "' where choujiang_people_invalid=1  and choujiang_people_markPlanState='谢谢参与'  and choujiang_people_name='" + temp_xue_sheng_xing_ming.Replace("'", "''") + "' and choujiang_people_contact1='" + temp_xue_sheng_shen_feng_zheng.Replace("'", "''") + "'";
-                    bool result1 = tc.exe_sql_bool(DATASOURCE_STR, sql_tmp00cc);
-                    bool result2 = tc.exe_sql_bool(DATASOURCE_STR, sql_tmp007);
+                    string updateSql = "update choujiang_people" + CustomerID + " set choujiang_people_planCode='" + round_code.Replace("'", "''") + "' where choujiang_people_invalid=1  and choujiang_people_markPlanState='谢谢参与'  and choujiang_people_name='" + temp_xue_sheng_xing_ming.Replace("'", "''") + "' and choujiang_people_contact1='" + temp_xue_sheng_shen_feng_zheng.Replace("'", "''") + "'";
+                    bool result1 = tc.exe_sql_bool(DATASOURCE_STR, updateSql);
+                    bool result2 = tc.exe_sql_bool(DATASOURCE_STR, insertSql);
 
                     if (result1 && result2)
                     {
@@ -700,8 +694,8 @@ namespace ChouJiang
             {
                 tc.write_ini_by_sectionKeyValueFilePath("CHOUJIANG", "nd", "0", Application.StartupPath + "\\settings\\settings.ini");
             }
-            string sql_tmp002 = "update choujiang_time" + CustomerID + " set choujiang_time_otherS='" + dateTimePicker1.Text + "',choujiang_time_otherE='" + dateTimePicker2.Text + "' where choujiang_time_key=100001;";
-            if (tc.exe_sql_bool(DATASOURCE_STR, sql_tmp002))
+            string sql = "update choujiang_time" + CustomerID + " set choujiang_time_otherS='" + dateTimePicker1.Text + "',choujiang_time_otherE='" + dateTimePicker2.Text + "' where choujiang_time_key=100001;";
+            if (tc.exe_sql_bool(DATASOURCE_STR, sql))
             {
                 MessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -1294,7 +1288,7 @@ namespace ChouJiang
             this.Name = "SpecialForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "特殊设置";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DaoRuForm_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpecialForm_KeyDown);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.menuStrip2.ResumeLayout(false);
