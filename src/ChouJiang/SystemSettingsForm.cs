@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JLKCSSD.Authorize;
 using System.Diagnostics;
 
 namespace ChouJiang
@@ -169,10 +168,10 @@ namespace ChouJiang
             this.comboBox_bgMusic.DataSource = this.tc.get_filesList(Application.StartupPath + "\\wavs\\bg\\", "*.wav");
             // The saved name is compared exactly with each item's ToString, which is the same text
             // the save writes from the combo. With no match, the picture selection stays at -1.
-            string text = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "textBox_bg_pic", 1000, Application.StartupPath + "\\settings\\settings.ini");
+            string savedPicture = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "textBox_bg_pic", 1000, Application.StartupPath + "\\settings\\settings.ini");
             for (int i = 0; i < this.comboBox_quickSelect.Items.Count; i++)
             {
-                if (this.comboBox_quickSelect.Items[i].ToString() == text)
+                if (this.comboBox_quickSelect.Items[i].ToString() == savedPicture)
                 {
                     this.comboBox_quickSelect.SelectedIndex = i;
                     break;
@@ -180,28 +179,28 @@ namespace ChouJiang
             }
             // Unlike the picture list, the music lists are not reset. When the saved name is
             // missing, the first file chosen by DataSource stays selected and is saved as such.
-            string text2 = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_playMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
+            string savedPlayMusic = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_playMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
             for (int i = 0; i < this.comboBox_playMusic.Items.Count; i++)
             {
-                if (this.comboBox_playMusic.Items[i].ToString() == text2)
+                if (this.comboBox_playMusic.Items[i].ToString() == savedPlayMusic)
                 {
                     this.comboBox_playMusic.SelectedIndex = i;
                     break;
                 }
             }
-            string text3 = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_stopMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
+            string savedStopMusic = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_stopMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
             for (int i = 0; i < this.comboBox_stopMusic.Items.Count; i++)
             {
-                if (this.comboBox_stopMusic.Items[i].ToString() == text3)
+                if (this.comboBox_stopMusic.Items[i].ToString() == savedStopMusic)
                 {
                     this.comboBox_stopMusic.SelectedIndex = i;
                     break;
                 }
             }
-            string text4 = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_bgMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
+            string savedBgMusic = this.tc.read_ini_by_sectionKeyFilePath("CHOUJIANG", "comboBox_bgMusic", 1000, Application.StartupPath + "\\settings\\settings.ini");
             for (int i = 0; i < this.comboBox_bgMusic.Items.Count; i++)
             {
-                if (this.comboBox_bgMusic.Items[i].ToString() == text4)
+                if (this.comboBox_bgMusic.Items[i].ToString() == savedBgMusic)
                 {
                     this.comboBox_bgMusic.SelectedIndex = i;
                     break;
@@ -425,12 +424,12 @@ namespace ChouJiang
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
                 int r = this.colorDialog1.Color.R;
-                int num = this.colorDialog1.Color.G;
-                int num2 = this.colorDialog1.Color.B;
+                int g = this.colorDialog1.Color.G;
+                int b = this.colorDialog1.Color.B;
                 // PadLeft(3,'0') keeps the fixed offsets set_my_color reads. R=5, G=40, B=200
                 // becomes "RGB:005,040,200". Without padding it would be "RGB:5,40,200", which
                 // misparses and falls back to yellow.
-                this.comboBox_themeColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + num.ToString().PadLeft(3, '0') + "," + num2.ToString().PadLeft(3, '0');
+                this.comboBox_themeColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + g.ToString().PadLeft(3, '0') + "," + b.ToString().PadLeft(3, '0');
                 this.set_my_color(this.label13, this.comboBox_themeColor.Text);
             }
         }
@@ -452,9 +451,9 @@ namespace ChouJiang
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
                 int r = this.colorDialog1.Color.R;
-                int num = this.colorDialog1.Color.G;
-                int num2 = this.colorDialog1.Color.B;
-                this.comboBox_titleColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + num.ToString().PadLeft(3, '0') + "," + num2.ToString().PadLeft(3, '0');
+                int g = this.colorDialog1.Color.G;
+                int b = this.colorDialog1.Color.B;
+                this.comboBox_titleColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + g.ToString().PadLeft(3, '0') + "," + b.ToString().PadLeft(3, '0');
                 this.set_my_color(this.label14, this.comboBox_titleColor.Text);
             }
         }
@@ -473,9 +472,9 @@ namespace ChouJiang
             if (this.colorDialog1.ShowDialog() == DialogResult.OK)
             {
                 int r = this.colorDialog1.Color.R;
-                int num = this.colorDialog1.Color.G;
-                int num2 = this.colorDialog1.Color.B;
-                this.comboBox_textColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + num.ToString().PadLeft(3, '0') + "," + num2.ToString().PadLeft(3, '0');
+                int g = this.colorDialog1.Color.G;
+                int b = this.colorDialog1.Color.B;
+                this.comboBox_textColor.Text = "RGB:" + r.ToString().PadLeft(3, '0') + "," + g.ToString().PadLeft(3, '0') + "," + b.ToString().PadLeft(3, '0');
                 this.set_my_color(this.label17, this.comboBox_textColor.Text);
             }
         }
